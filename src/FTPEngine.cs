@@ -243,9 +243,10 @@ namespace ValvoRix
                 while (!reader.EndOfStream)
                 {
                     string fileName = reader.ReadLine();
+                    fileName = fileName.Substring(fileName.LastIndexOf('/') + 1);
                     WebsiteFile temp = new WebsiteFile();
 
-                    temp.ServerLocation = directory + fileName.Substring(fileName.IndexOf('/'));
+                    temp.ServerLocation = directory + "/" + fileName;
                     temp.ClientLocation = downloadDir + "\\" + 
                         (folder.Length > 0 ? folder + "\\" + fileName : fileName);
 

@@ -117,8 +117,9 @@ namespace ValvoRix
             string thumbRelativePath = "images\\thumb\\" +
                 System.Guid.NewGuid().ToString() + ".jpg";
 
-            fullImage.Save(currentDir + "\\" + fullRelativePath);
-            thumbImage.Save(currentDir + "\\" + thumbRelativePath);
+            // Bitmap.Save bypasses MONO_IOMAP, so it gets the platform's separator.
+            fullImage.Save(System.IO.Path.Combine(currentDir, fullRelativePath.Replace('\\', System.IO.Path.DirectorySeparatorChar)));
+            thumbImage.Save(System.IO.Path.Combine(currentDir, thumbRelativePath.Replace('\\', System.IO.Path.DirectorySeparatorChar)));
 
             FullPath = fullRelativePath;
             ThumbPath = thumbRelativePath;

@@ -14,7 +14,7 @@ namespace ValvoRix
     class StockItemXMLReaderWriter
     {
         // path constants
-        const string XMLFileName = "CYRARIXAutomotiveWebsiteContent.xml";
+        internal const string XMLFileName = "CYRARIXAutomotiveWebsiteContent.xml";
         const string XpathToCars = "/content/cars/car";
         const string XpathToImages = "/content/cars/car/images/image";
 

@@ -32,12 +32,12 @@ namespace ValvoRix
             Properties.Settings.Default.FTPXMLBase = txtXMLBasePath.Text;
             Properties.Settings.Default.FTPBase = txtFtpBase.Text;
             Properties.Settings.Default.Save();
-            this.Dispose(true);
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose(true);
+            this.Close();
         }
     }
 }
