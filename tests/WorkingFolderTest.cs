@@ -37,8 +37,8 @@ namespace ValvoRix.Tests
         protected static void Click(Form form, string button)
         {
             Control<Button>(form, button).PerformClick();
-            BackgroundWorker worker = form is frmMain ? Control<BackgroundWorker>(form, "bgwWebsite") : null;
-            while (worker != null && worker.IsBusy)
+            // frmMain's website work runs on its worker; the window's thread keeps serving it until it ends.
+            while (form is frmMain && Control<BackgroundWorker>(form, "bgwWebsite").IsBusy)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
