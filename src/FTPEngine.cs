@@ -45,10 +45,11 @@ namespace ValvoRix
             UpdateTextBoxText UpdateTextBoxTextDelegate = new
         UpdateTextBoxText(outputText);
 
+            FileStream newFile = null;
+            FtpWebResponse ftpResponse = null;
             try
             {
             long fileSize = GetFileSize(fileName);
-            FileStream newFile = new FileStream(filePath, FileMode.Create);
 
                 //Request to Download File
                 FtpWebRequest ftpClientRequest;
@@ -59,8 +60,9 @@ namespace ValvoRix
                 ftpClientRequest.Credentials = new NetworkCredential(username, password);
 
                 //Response from ftpclientrequest
-                FtpWebResponse ftpResponse = (FtpWebResponse)ftpClientRequest.GetResponse();
+                ftpResponse = (FtpWebResponse)ftpClientRequest.GetResponse();
                 Stream ftpResponseStream = ftpResponse.GetResponseStream();
+                newFile = new FileStream(filePath, FileMode.Create);
 
                 //Setting ProgressBar for files.
                 SetProgressBarMax setProgressBarMaxDelegate =
@@ -96,6 +98,12 @@ namespace ValvoRix
                 txtDetails.Invoke(UpdateTextBoxTextDelegate, "Fail.", true);
                 txtDetails.Invoke(UpdateTextBoxTextDelegate, ex.Message.ToString(), true);
             }
+
+            //Close stream objects
+            if (newFile != null)
+                newFile.Close();
+            if (ftpResponse != null)
+                ftpResponse.Close();
         }
 
         public void NewUploadFile(ref WebsiteFile webFile)
@@ -150,9 +158,9 @@ namespace ValvoRix
                     while (bytesRead != 0)
                     {
                         Strm.Write(byteBuffer, 0, bytesRead);
+                        pgbCurrentFile.Invoke(IncrementCurrentProgressBarDelegate, bytesRead);
                         bytesRead = fileStream.Read(byteBuffer, 0, bufferSize);
                         lblCurrentProgress.Invoke(incrementCurrentLabelDelegate);
-                        pgbCurrentFile.Invoke(IncrementCurrentProgressBarDelegate, byteBuffer.Length);
                     }
 
                     Strm.Close();
@@ -240,27 +248,33 @@ namespace ValvoRix
                 WebResponse response = ftpClientRequest.GetResponse();
                 StreamReader reader = new StreamReader(response.GetResponseStream());
 
-                while (!reader.EndOfStream)
+                try
                 {
-                    string fileName = reader.ReadLine();
-                    fileName = fileName.Substring(fileName.LastIndexOf('/') + 1);
-                    WebsiteFile temp = new WebsiteFile();
+                    while (!reader.EndOfStream)
+                    {
+                        string fileName = reader.ReadLine();
+                        fileName = fileName.Substring(fileName.LastIndexOf('/') + 1);
+                        WebsiteFile temp = new WebsiteFile();
 
-                    temp.ServerLocation = directory + "/" + fileName;
-                    temp.ClientLocation = downloadDir + "\\" + 
-                        (folder.Length > 0 ? folder + "\\" + fileName : fileName);
+                        temp.ServerLocation = directory + "/" + fileName;
+                        temp.ClientLocation = downloadDir + "\\" + 
+                            (folder.Length > 0 ? folder + "\\" + fileName : fileName);
 
-                    fileList.Add(temp);
-                } 
-
-                reader.Close();
-                response.Close();
+                        fileList.Add(temp);
+                    } 
+                }
+                finally
+                {
+                    reader.Close();
+                    response.Close();
+                }
             return fileList;
         }
 
         private void setCurrentProgressBarMax(long max)
         {
             pgbCurrentFile.Maximum = (int)max;
+            pgbCurrentFile.Value = 0;
         }
 
         private void incrementCurrentProgressBax(int increment)

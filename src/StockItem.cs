@@ -120,6 +120,9 @@ namespace ValvoRix
             // Bitmap.Save bypasses MONO_IOMAP, so it gets the platform's separator.
             fullImage.Save(System.IO.Path.Combine(currentDir, fullRelativePath.Replace('\\', System.IO.Path.DirectorySeparatorChar)));
             thumbImage.Save(System.IO.Path.Combine(currentDir, thumbRelativePath.Replace('\\', System.IO.Path.DirectorySeparatorChar)));
+            dbImage.Dispose();
+            fullImage.Dispose();
+            thumbImage.Dispose();
 
             FullPath = fullRelativePath;
             ThumbPath = thumbRelativePath;
@@ -137,6 +140,7 @@ namespace ValvoRix
 
                 Brush brush = new SolidBrush(Color.Black);
                 gfx.FillRectangle(brush, destinationRectangle);
+                brush.Dispose();
 
                 sourceRectangle.Width = src.Width;
                 sourceRectangle.Height = src.Height;

@@ -71,7 +71,8 @@ namespace ValvoRix
             }
             set
             {
-                this.serverLocation = value.Trim();
+                value = value.Trim();
+                this.serverLocation = value;
                 // A value with no slash gives an index of -1 and Substring throws.
                 int lastIndexOfSlash = value.LastIndexOf('/');
                 this.serverFolder = value.Substring(0, lastIndexOfSlash);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using ValvoRix.Properties;
@@ -70,8 +71,15 @@ namespace ValvoRix.Tests
                 form.Show();
                 Click(form, "btnDownload");
                 Assert.Equal("Saab 900", Control<ListBox>(form, "lstStockItems").Items[0].ToString());
+
+                // A file the server refuses to send leaves the local copy as it was.
+                Process.Start("chmod", "000 " + ServerFile("xml/CYRARIXAutomotiveWebsiteContent.xml")).WaitForExit();
+                Click(form, "btnDownload");
+                File.Delete(ServerFile("xml/CYRARIXAutomotiveWebsiteContent.xml"));
+                Assert.Contains("Fail.", Control<TextBox>(form, "txtDetails").Text);
             }
 
+            Assert.Contains("Saab 900", File.ReadAllText(Path.Combine("xml", "CYRARIXAutomotiveWebsiteContent.xml")));
             Assert.Equal("full picture", File.ReadAllText(Path.Combine("images", "full", "f2.jpg")));
             Assert.Equal("thumb picture", File.ReadAllText(Path.Combine("images", "thumb", "t2.jpg")));
         }
