@@ -41,7 +41,7 @@ namespace ValvoRix
         {
             UpdateLabel incrementCurrentLabelDelegate = new UpdateLabel(setCurrentFileLabel);
             UpdateProgressBar IncrementCurrentProgressBarDelegate = new
-        UpdateProgressBar(incrementCurrentProgressBax);
+        UpdateProgressBar(incrementCurrentProgressBar);
             UpdateTextBoxText UpdateTextBoxTextDelegate = new
         UpdateTextBoxText(outputText);
 
@@ -112,7 +112,7 @@ namespace ValvoRix
             UpdateLabel incrementCurrentLabelDelegate =
             new UpdateLabel(setCurrentFileLabel);
             UpdateProgressBar IncrementCurrentProgressBarDelegate =
-            new UpdateProgressBar(incrementCurrentProgressBax);
+            new UpdateProgressBar(incrementCurrentProgressBar);
             UpdateTextBoxText UpdateTextBoxTextDelegate = new UpdateTextBoxText(outputText);
 
             //Compute full name of the target file on local drive
@@ -277,7 +277,7 @@ namespace ValvoRix
             pgbCurrentFile.Value = 0;
         }
 
-        private void incrementCurrentProgressBax(int increment)
+        private void incrementCurrentProgressBar(int increment)
         {
             pgbCurrentFile.Increment(increment);
             setCurrentFileLabel();

@@ -29,7 +29,7 @@ namespace ValvoRix
         private void InitializeComponent()
         {
             this.gpbFTPSettings = new System.Windows.Forms.GroupBox();
-            this.txtFTPPasssword = new System.Windows.Forms.TextBox();
+            this.txtFTPPassword = new System.Windows.Forms.TextBox();
             this.lblFTPPassword = new System.Windows.Forms.Label();
             this.txtFTPUsername = new System.Windows.Forms.TextBox();
             this.lblFTPUsername = new System.Windows.Forms.Label();
@@ -52,7 +52,7 @@ namespace ValvoRix
             // 
             // gpbFTPSettings
             // 
-            this.gpbFTPSettings.Controls.Add(this.txtFTPPasssword);
+            this.gpbFTPSettings.Controls.Add(this.txtFTPPassword);
             this.gpbFTPSettings.Controls.Add(this.lblFTPPassword);
             this.gpbFTPSettings.Controls.Add(this.txtFTPUsername);
             this.gpbFTPSettings.Controls.Add(this.lblFTPUsername);
@@ -65,12 +65,12 @@ namespace ValvoRix
             this.gpbFTPSettings.TabStop = false;
             this.gpbFTPSettings.Text = "FTP Settings";
             // 
-            // txtFTPPasssword
+            // txtFTPPassword
             // 
-            this.txtFTPPasssword.Location = new System.Drawing.Point(9, 114);
-            this.txtFTPPasssword.Name = "txtFTPPasssword";
-            this.txtFTPPasssword.Size = new System.Drawing.Size(252, 20);
-            this.txtFTPPasssword.TabIndex = 5;
+            this.txtFTPPassword.Location = new System.Drawing.Point(9, 114);
+            this.txtFTPPassword.Name = "txtFTPPassword";
+            this.txtFTPPassword.Size = new System.Drawing.Size(252, 20);
+            this.txtFTPPassword.TabIndex = 5;
             // 
             // lblFTPPassword
             // 
@@ -251,7 +251,7 @@ namespace ValvoRix
         #endregion
 
         private System.Windows.Forms.GroupBox gpbFTPSettings;
-        private System.Windows.Forms.TextBox txtFTPPasssword;
+        private System.Windows.Forms.TextBox txtFTPPassword;
         private System.Windows.Forms.Label lblFTPPassword;
         private System.Windows.Forms.TextBox txtFTPUsername;
         private System.Windows.Forms.Label lblFTPUsername;

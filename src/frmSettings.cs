@@ -15,7 +15,7 @@ namespace ValvoRix
         {
             txtFTPHost.Text = Properties.Settings.Default.FTPHost;
             txtFTPUsername.Text = Properties.Settings.Default.FTPServerUsername;
-            txtFTPPasssword.Text = Properties.Settings.Default.FTPServerPassword;
+            txtFTPPassword.Text = Properties.Settings.Default.FTPServerPassword;
             txtFullImageBase.Text = Properties.Settings.Default.FTPFullImageBase;
             txtThumbImgPath.Text = Properties.Settings.Default.FTPThumbImageBase;
             txtXMLBasePath.Text = Properties.Settings.Default.FTPXMLBase;
@@ -26,7 +26,7 @@ namespace ValvoRix
         {
             Properties.Settings.Default.FTPHost = txtFTPHost.Text;
             Properties.Settings.Default.FTPServerUsername = txtFTPUsername.Text;
-            Properties.Settings.Default.FTPServerPassword = txtFTPPasssword.Text;
+            Properties.Settings.Default.FTPServerPassword = txtFTPPassword.Text;
             Properties.Settings.Default.FTPFullImageBase = txtFullImageBase.Text;
             Properties.Settings.Default.FTPThumbImageBase = txtThumbImgPath.Text;
             Properties.Settings.Default.FTPXMLBase = txtXMLBasePath.Text;

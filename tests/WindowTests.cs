@@ -17,7 +17,7 @@ namespace ValvoRix.Tests
                 form.Show();
                 Control<TextBox>(form, "txtFTPHost").Text = "ftp.example.test";
                 Control<TextBox>(form, "txtFTPUsername").Text = "dealer";
-                Control<TextBox>(form, "txtFTPPasssword").Text = "pass";
+                Control<TextBox>(form, "txtFTPPassword").Text = "pass";
                 Control<TextBox>(form, "txtFullImageBase").Text = "www/images/full";
                 Control<TextBox>(form, "txtThumbImgPath").Text = "www/images/thumb";
                 Control<TextBox>(form, "txtXMLBasePath").Text = "www/xml";
