@@ -254,13 +254,13 @@ namespace ValvoRix
                     {
                         string fileName = reader.ReadLine();
                         fileName = fileName.Substring(fileName.LastIndexOf('/') + 1);
-                        WebsiteFile temp = new WebsiteFile();
+                        WebsiteFile file = new WebsiteFile();
 
-                        temp.ServerLocation = directory + "/" + fileName;
-                        temp.ClientLocation = downloadDir + "\\" + 
+                        file.ServerLocation = directory + "/" + fileName;
+                        file.ClientLocation = downloadDir + "\\" + 
                             (folder.Length > 0 ? folder + "\\" + fileName : fileName);
 
-                        fileList.Add(temp);
+                        fileList.Add(file);
                     } 
                 }
                 finally

@@ -57,18 +57,18 @@ namespace ValvoRix
 
         public void AddNewImage(string filePath)
         {
-            StockItemImage temp = new StockItemImage();
-            temp.CreateImagesLocally(filePath);
+            StockItemImage image = new StockItemImage();
+            image.CreateImagesLocally(filePath);
 
-            temp.ImageName = "Image " + ++imageCount;
+            image.ImageName = "Image " + ++imageCount;
 
-            Images.Add(temp);
+            Images.Add(image);
         }
 
         public int CompareTo(object obj)
         {
-            StockItem orgItem = (StockItem)obj;
-            int ret = orgItem.DateAdded.CompareTo(this.dateAdded);
+            StockItem otherItem = (StockItem)obj;
+            int ret = otherItem.DateAdded.CompareTo(this.dateAdded);
             Console.WriteLine(ret + ": Current Value");
             return ret;
         }
@@ -104,12 +104,12 @@ namespace ValvoRix
         public void CreateImagesLocally(string filePath)
         {
             //Created scaled down image then save to disk.
-            Bitmap dbImage = new Bitmap(filePath);
+            Bitmap sourceImage = new Bitmap(filePath);
             Bitmap fullImage = new Bitmap(630, 500);
             Bitmap thumbImage = new Bitmap(200, 150);
 
-            scaleBitmap(fullImage, dbImage);
-            scaleBitmap(thumbImage, dbImage);
+            scaleBitmap(fullImage, sourceImage);
+            scaleBitmap(thumbImage, sourceImage);
 
             string currentDir = System.IO.Directory.GetCurrentDirectory();
             string fullRelativePath = "images\\full\\" +
@@ -120,7 +120,7 @@ namespace ValvoRix
             // Bitmap.Save bypasses MONO_IOMAP, so it gets the platform's separator.
             fullImage.Save(System.IO.Path.Combine(currentDir, fullRelativePath.Replace('\\', System.IO.Path.DirectorySeparatorChar)));
             thumbImage.Save(System.IO.Path.Combine(currentDir, thumbRelativePath.Replace('\\', System.IO.Path.DirectorySeparatorChar)));
-            dbImage.Dispose();
+            sourceImage.Dispose();
             fullImage.Dispose();
             thumbImage.Dispose();
 
