@@ -96,7 +96,7 @@ namespace ValvoRix
             catch (Exception ex)
             {
                 txtDetails.Invoke(UpdateTextBoxTextDelegate, "Fail.", true);
-                txtDetails.Invoke(UpdateTextBoxTextDelegate, ex.Message.ToString(), true);
+                txtDetails.Invoke(UpdateTextBoxTextDelegate, ex.Message, true);
             }
 
             //Close stream objects
@@ -170,7 +170,7 @@ namespace ValvoRix
                 catch(Exception ex)
                 {
                     txtDetails.Invoke(UpdateTextBoxTextDelegate, "Fail.", true);
-                    txtDetails.Invoke(UpdateTextBoxTextDelegate, ex.Message.ToString(), true);
+                    txtDetails.Invoke(UpdateTextBoxTextDelegate, ex.Message, true);
                 }
 
             //Close stream objects
@@ -193,8 +193,7 @@ namespace ValvoRix
 
                 FtpWebResponse response = (FtpWebResponse)ftpClientRequest.GetResponse();
                 Stream dataStream = response.GetResponseStream();
-                long bytes = response.ContentLength;
-                fileSize = bytes;
+                fileSize = response.ContentLength;
 
                 dataStream.Close();
                 response.Close();
@@ -221,7 +220,6 @@ namespace ValvoRix
 
                 FtpWebResponse response = (FtpWebResponse)ftpClientRequest.GetResponse();
                 Stream dataStream = response.GetResponseStream();
-                long bytes = response.ContentLength;
 
                 dataStream.Close();
                 response.Close();
@@ -286,7 +284,7 @@ namespace ValvoRix
         private void setCurrentFileLabel()
         {
             int progress = (int)(((double)pgbCurrentFile.Value 
-                / (double)pgbCurrentFile.Maximum) * (double)100);
+                / pgbCurrentFile.Maximum) * 100);
             progress = progress > 100 ? 100 : progress;
 
             lblCurrentProgress.Text = progress + "%";

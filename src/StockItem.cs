@@ -145,8 +145,8 @@ namespace ValvoRix
                 sourceRectangle.Width = src.Width;
                 sourceRectangle.Height = src.Height;
 
-                float srcRatio = (float)src.Width / (float)src.Height;
-                float destRatio = (float)dest.Width / (float)dest.Height;
+                float srcRatio = (float)src.Width / src.Height;
+                float destRatio = (float)dest.Width / dest.Height;
 
                 //is a wider
                 if (srcRatio > destRatio)

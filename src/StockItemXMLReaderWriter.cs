@@ -80,7 +80,7 @@ namespace ValvoRix
         private void ExtractCarDescription(ref XmlNode description, ref StockItem item)
         {
             // Extract description (add return keys).
-            item.Description = description.InnerText.Trim().Replace("**NEW_LINE**", System.Environment.NewLine.ToString());
+            item.Description = description.InnerText.Trim().Replace("**NEW_LINE**", System.Environment.NewLine);
         }
 
         private void ExtractCarImages(ref XmlNode images, ref StockItem item)
